@@ -42,7 +42,7 @@ public class VideoInteractivo : MonoBehaviour
     }
     void Update()
     {
-        if (estado == "comenzarvi")
+        if (estado == "comenzarvideo")
         {
             x += 1 * Time.deltaTime;
             if (x > 67.5) 
@@ -51,7 +51,7 @@ public class VideoInteractivo : MonoBehaviour
                 panel.SetActive(true);
             }
         }
-        if (estado == "seguirvide") 
+        if (estado == "seguirvideo") 
         {
             y += 1 * Time.deltaTime;
             if (y > 2) 
@@ -102,21 +102,21 @@ public class VideoInteractivo : MonoBehaviour
     {
         btnplay.SetActive(false);
         videoPlayer.Play();
-        estado = "comenzarvi";
+        estado = "comenzarvideo";
     }
     public void Correct1()
     {
         imacorrect.SetActive(true);
         imaincorrect.SetActive(false);
         nivel1 = 50;
-        estado = "seguirvide";
+        estado = "seguirvideo";
     }
     public void Incorrect1() 
     {
         imacorrect.SetActive(false);
         imaincorrect.SetActive(true);
         nivel1 = 10;
-        estado = "seguirvide";
+        estado = "seguirvideo";
     }
     public void Correct2()
     {
